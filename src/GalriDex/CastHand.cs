@@ -1,0 +1,11 @@
+namespace GalriDex
+{
+    /// <summary>
+    /// Which hand casts.
+    /// </summary>
+    public enum CastHand
+    {
+        RightHand,
+        LeftHand
+    }
+}

@@ -1,0 +1,14 @@
+namespace OriginalInterface
+{
+    /// <summary>
+    /// タイトルのキー入力を行うインターフェイス
+    /// </summary>
+    public interface ITitleInputDataCheck
+    {
+        /// <summary>
+        /// Takes a title key name.
+        /// </summary>
+        void InputDataSet(string keyname);
+
+    }
+}

@@ -1,0 +1,81 @@
+using UnityEngine;
+using OriginalInterface;
+
+namespace sufferingshot.SystemControll
+{
+    public class Stage3_3Operation : MonoBehaviour, IStageWaveUpdate
+    {
+        [SerializeField]
+        private EnemyWaveObsever enemyWave;
+        /// <summary>
+        /// A nonzero Inspector value for timer starts the schedule that many seconds in.
+        /// </summary>
+        [SerializeField]
+        private float timer;
+        [SerializeField]
+        private float limitTime;
+
+        private bool goalEnemyStart;
+
+        private bool wave1Start;
+        private bool wave2Start;
+
+        private bool wave1Stop;
+        private bool wave2Stop;
+        /// <summary>
+        /// 経過を外部から引っ張ってくる処理
+        /// </summary>
+        public void IWaveInputMastere()
+        {
+            // The timer is advanced before the checks, so every threshold is compared with this
+            // call's elapsed time.
+            TimerMeasuremnt();
+            WaveEnemyStart();
+            WaveEnemyStop();
+        }
+        /// <summary>
+        /// 指定秒数まで計測してくれてから
+        /// </summary>
+        private void TimerMeasuremnt()
+        {
+            timer += Time.deltaTime;
+        }
+
+        private void WaveEnemyStart()
+        {
+            // The flags make each start fire once. The strict comparisons skip the exact second.
+            if (5f < timer && !wave1Start)
+            {
+                wave1Start = true;
+                enemyWave.StartEnemyWaveOperation(1);
+            }
+            if (15f < timer && !wave2Start)
+            {
+                wave2Start = true;
+                enemyWave.StartEnemyWaveOperation(2);
+            }
+            // Wave 0 releases the goal enemy once. With limitTime left at 0 it is released on the
+            // first call with positive elapsed time.
+            if (!goalEnemyStart && limitTime < timer)
+            {
+                goalEnemyStart = true;
+                enemyWave.StartEnemyWaveOperation(0);
+            }
+        }
+
+        private void WaveEnemyStop()
+        {
+            // Wave 1 is active from 5 s to 120 s and wave 2 from 15 s to 150 s.
+            if (120f < timer && !wave1Stop)
+            {
+                wave1Stop = true;
+                enemyWave.StopEnemyWaveOperation(1);
+            }
+            if (150f < timer && !wave2Stop)
+            {
+                wave2Stop = true;
+                enemyWave.StopEnemyWaveOperation(2);
+            }
+        }
+    }
+}

@@ -1,0 +1,127 @@
+using UnityEngine;
+using OriginalInterface;
+using sufferingshot.StagePlayer;
+
+namespace sufferingshot.SystemControll
+{    
+    /// <summary>
+    /// ゲーム開始から終了までの時間の管理を行っている
+    /// 経過時間での敵の生成と消滅を制御
+    /// </summary>
+    public class Stage6_3Operation : MonoBehaviour, IStageWaveUpdate
+    {
+        /// <summary>
+        ///  各ウェーブの開始制御
+        /// </summary>
+        [SerializeField]
+        private EnemyWaveObsever enemyWave;
+        /// <summary>
+        /// ステージプレイ中の経過時間
+        /// </summary>
+        [SerializeField]
+        private float timer;
+        /// <summary>
+        /// ゴール設定する経過時間
+        /// </summary>
+        [SerializeField]
+        private float limitTime;
+        /// <summary>
+        /// ゴール条件の制御
+        /// </summary>
+        private bool goalEnemyStart;
+        /// <summary>
+        /// ウェーブ１の開始制御
+        /// </summary>
+        private bool wave1Start;
+        /// <summary>
+        /// ウェーブ２の開始制御
+        /// </summary>
+        private bool wave2Start;
+        /// <summary>
+        /// ウェーブ１の停止制御
+        /// </summary>
+        private bool wave1Stop;
+        /// <summary>
+        ///  ウェーブ２の停止制御
+        /// </summary>
+        private bool wave2Stop;
+        /// <summary>
+        /// Order matters here: the timer advances first so that start and stop checks in the same
+        /// call see the new time.
+        /// </summary>
+        public void IWaveInputMastere()
+        {
+            /*
+             * タイムの計測
+             * ウェーブの開始
+             * ウェーブの停止
+             */
+            TimerMeasuremnt();
+
+            WaveEnemyStart();
+            WaveEnemyStop();
+        }
+
+
+        /// <summary>
+        ///  経過時間を取得
+        /// </summary>
+        private void TimerMeasuremnt()
+        {
+            // The timer grows by the frame time of each call, so it counts only time during which
+            // this method is called.
+            timer += Time.deltaTime;
+        }
+        /// <summary>
+        /// 敵モードの開始制御
+        /// </summary>
+        private void WaveEnemyStart()
+        {
+            /*
+             * ぞれぞれのウェーブの開始
+             */
+            if (timer > 5 && !wave1Start)
+            {
+                // The flag is set before the wave starts so the wave is launched exactly once
+                // after 5 seconds.
+                wave1Start = true;
+                enemyWave.StartEnemyWaveOperation(1);
+            }
+            // Both checks can pass in one call if a single frame carries the timer past 15, and
+            // then both waves start together.
+            if (timer > 15 && !wave2Start)
+            {
+                wave2Start = true;
+                enemyWave.StartEnemyWaveOperation(2);
+            }
+            //ゴールの設定
+            if (!goalEnemyStart && timer > limitTime)
+            {
+                // Wave 0 is the goal wave; if limitTime is left at 0 it starts on the very first
+                // call.
+                goalEnemyStart = true;
+                enemyWave.StartEnemyWaveOperation(0);
+            }
+        }
+        /// <summary>
+        /// 敵モードの停止制御
+        /// </summary>
+        private void WaveEnemyStop()
+        {
+            // Wave 1 is retired once after 120 seconds, which gives it about 115 seconds of
+            // activity.
+            if(timer>120&&!wave1Stop)
+            {
+                wave1Stop = true;
+                enemyWave.StopEnemyWaveOperation(1);
+            }
+            // Wave 2 is retired at 150 seconds, so with the start at 15 it is active for about 135
+            // seconds.
+            if(timer>150&&!wave2Stop)
+            {
+                wave2Stop = true;
+                enemyWave.StopEnemyWaveOperation(2);
+            }
+        }
+    }
+}
