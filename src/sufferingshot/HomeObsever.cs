@@ -7,6 +7,18 @@ namespace sufferingshot
     namespace SystemControll
     {
         /// <summary>
+        /// Home state. Home is the main menu; each other value is the page that is open, in the
+        /// order of the home entries 0 to 3.
+        /// </summary>
+        public enum HomeMode
+        {
+            Home,
+            Strengh,
+            Stage,
+            System
+        }
+
+        /// <summary>
         /// State machine for the home menu: Home selects among upgrade, stage, system and one more
         /// entry; System selects save, load or quit, each with its own confirm steps.
         /// </summary>

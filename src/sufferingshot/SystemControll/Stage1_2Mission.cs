@@ -64,9 +64,11 @@ namespace sufferingshot.SystemControll
             }
 
             //カメラ反転の回数を指定しているカメラの回数を入力
+            // Runs once, on the first call at or above the target, and appends the red completion
+            // marker (TextMeshPro rich text).
             if (changeData >= mission1SetScore && !misiion1)
             {
-                m1Text.text = changeData.ToString() + "/" + mission1SetScore.ToString();
+                m1Text.text = changeData.ToString() + "/" + mission1SetScore.ToString() + "　<color=#ff0f0f>目的達成</color>";
                 misiion1 = true;
             }
 
@@ -77,7 +79,7 @@ namespace sufferingshot.SystemControll
         {
             int point = stageObserve.PointCheck();
             // For example, with a target of 5000, a score of 4999 shows 4999/5000. The first check
-            // at 5000 or more shows that score and then stays frozen.
+            // at 5000 or more shows that score with the marker and then stays frozen.
             if (mission2SetScore > point)
             {
                 m2Text.text = point.ToString() + "/" + mission2SetScore.ToString();
@@ -86,7 +88,7 @@ namespace sufferingshot.SystemControll
             //稼ぐ得点数を指定している得点数を入力
             if (mission2SetScore <= point && !misiion2)
             {
-                m2Text.text = point.ToString() + "/" + mission2SetScore.ToString();
+                m2Text.text = point.ToString() + "/" + mission2SetScore.ToString() + "　<color=#ff0f0f>目的達成</color>";
                 misiion2 = true;
             }
 
@@ -98,7 +100,7 @@ namespace sufferingshot.SystemControll
             int count = stageObserve.DesEnemyCountCheck();
 
             // For example, with a target of 3, kills of 0 to 2 update the label. The first check
-            // at 3 or more writes that count and sets the flag.
+            // at 3 or more writes that count with the marker and sets the flag.
             if (mission3SetScore > count)
             {
                 m3Text.text = count.ToString() + "/" + mission3SetScore.ToString();
@@ -107,7 +109,7 @@ namespace sufferingshot.SystemControll
             //討伐する敵の数を指定している討伐数を入力
             if (count >= mission3SetScore && !misiion3)
             {
-                m3Text.text = count.ToString() + "/" + mission3SetScore.ToString();
+                m3Text.text = count.ToString() + "/" + mission3SetScore.ToString() + "　<color=#ff0f0f>目的達成</color>";
                 misiion3 = true;
             }
 

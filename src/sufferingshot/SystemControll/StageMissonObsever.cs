@@ -1,5 +1,5 @@
 using UnityEngine;
-using sufferingshot.OriginalInterface;
+using OriginalInterface;
 using sufferingshot.DataBase;
 
 namespace sufferingshot.SystemControll

@@ -2,15 +2,28 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using sufferingshot.OriginalInterface;
+using OriginalInterface;
 using Rewired;
 using sufferingshot.DataBase;
-using sufferingshot.PlayerCreat;
-using sufferingshot.Player;
 using UnityEngine.SceneManagement;
 
 namespace sufferingshot.SystemControll
 {
+    /// <summary>
+    /// Stage state. First until the stage data is set, Start during the countdown, Battle while
+    /// playing; Pause is the menu, Lift closes it, and GameOver and Result end the stage.
+    /// </summary>
+    public enum StageModeSet
+    {
+        First,
+        Start,
+        Battle,
+        Pause,
+        Lift,
+        GameOver,
+        Result
+    }
+
     /// <summary>
     /// Central stage state: mode changes, the start countdown, pause and game-over menus, points,
     /// missions and saving clear data. Each public value is paired with a private last-value copy,

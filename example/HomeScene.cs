@@ -1,0 +1,8 @@
+namespace Example
+{
+    public static partial class Scenes
+    {
+        static void Home() { }
+        static void Ending() { }
+    }
+}
