@@ -23,6 +23,9 @@ namespace Example
         /// <summary>Objects made for each field, by field name ("eachFuncImage[2]" for array items).</summary>
         public static readonly Dictionary<string, GameObject> Made = new Dictionary<string, GameObject>();
 
+        /// <summary>Placeholders for plain GameObject fields (panels), which the screen lists while shown.</summary>
+        public static readonly HashSet<GameObject> Panels = new HashSet<GameObject>();
+
         public static T Fill<T>(T script) where T : Component
         {
             foreach (var f in Serialized(script.GetType()))
@@ -55,7 +58,9 @@ namespace Example
             }
             var g = new GameObject(name);
             Made[name] = g;
-            return type == typeof(GameObject) ? g : (object)g.AddComponent(type);
+            if (type != typeof(GameObject)) { return g.AddComponent(type); }
+            Panels.Add(g);
+            return g;
         }
 
         /// <summary>Puts the placeholders of the named fields (every item of an array) under a parent.</summary>

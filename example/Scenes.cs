@@ -14,17 +14,27 @@ namespace Example
 
         public static void Register()
         {
-            Engine.Scenes[0] = Title;
-            Engine.Scenes[1] = Home;
+            Add(0, Title);
+            Add(1, Home);
             for (int w = 1; w <= 6; w++)
             {
                 for (int s = 1; s <= 6; s++)
                 {
                     int world = w, stage = s;
-                    Engine.Scenes[2 + 6 * (w - 1) + (s - 1)] = () => Stage(world, stage);
+                    Add(2 + 6 * (w - 1) + (s - 1), () => Stage(world, stage));
                 }
             }
-            Engine.Scenes[38] = Ending;
+            Add(38, Ending);
+        }
+
+        static void Add(int index, System.Action build)
+        {
+            Engine.Scenes[index] = () =>
+            {
+                Fields.Made.Clear();
+                Fields.Panels.Clear();
+                build();
+            };
         }
     }
 }

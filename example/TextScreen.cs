@@ -24,6 +24,7 @@ namespace Example
             foreach (var g in Engine.SceneObjects)
             {
                 if (!g.activeInHierarchy) { continue; }
+                if (Fields.Panels.Contains(g)) { text.AppendLine(g.name + ": shown"); }
                 var label = g.GetComponent<TextMeshProUGUI>();
                 if (label != null && label.enabled) { text.AppendLine(g.name + ": " + label.text + (label.color == Color.white ? "" : " [" + Colour(label.color) + "]")); }
                 var image = g.GetComponent<Image>();

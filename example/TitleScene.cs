@@ -8,7 +8,6 @@ namespace Example
         /// <summary>Title (0): one object with the title scripts; panels hold their items.</summary>
         static void Title()
         {
-            Fields.Made.Clear();
             var title = new GameObject("Title");
             Fields.Fill(title.AddComponent<TitleObserver>());
             title.AddComponent<TitleKeyInput>();

@@ -22,7 +22,7 @@ public static class ES3
         var root = File.Exists(path) ? JsonNode.Parse(File.ReadAllText(path)).AsObject() : new JsonObject();
         root[key] = ES3TypeMgr.Write(value, typeof(T));
         System.IO.Directory.CreateDirectory(Path.GetDirectoryName(path));
-        File.WriteAllText(path, root.ToJsonString(new JsonSerializerOptions { WriteIndented = true }));
+        File.WriteAllText(path, root.ToJsonString(new JsonSerializerOptions { WriteIndented = true, Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping }));
     }
 
     /// <summary>Throws when the file or the key is missing.</summary>

@@ -24,6 +24,7 @@ namespace Tests
                 f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
             }
             UnityEngine.Screen.SetResolution(1280, 720, false, 60);
+            if (DataPath != null && Directory.Exists(DataPath)) { Directory.Delete(DataPath, true); }
             DataPath = Path.Combine(Path.GetTempPath(), "suffering-" + Guid.NewGuid().ToString("N"));
             Play.Start(DataPath);
             if (scene != 0) { Load(scene); }

@@ -1011,6 +1011,10 @@ namespace sufferingshot.StagePlayer
                 {
                     battleInput.InputDataSet("Shot");
                 }
+                if (player0.GetButtonDown("Start"))
+                {
+                    battleInput.InputDataSet("Start");
+                }
             }
             else if (stageMode == StageModeSet.Lift)
             {

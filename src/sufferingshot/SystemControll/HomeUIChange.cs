@@ -279,7 +279,7 @@ namespace sufferingshot.SystemControll
                     WorldStaeImage.color = Color.red;
                     for (int i = 1; i < 7; i++)
                     {
-                        stageSelectImage[i-1].sprite = world2Sprite[i];
+                        stageSelectImage[i-1].sprite = world3Sprite[i];
                         stageSelectImage[i-1].GetComponentInChildren<TextMeshProUGUI>().text = "3-" + i.ToString();
                         if (i == 6)
                         {
@@ -292,7 +292,7 @@ namespace sufferingshot.SystemControll
                     WorldStaeImage.color = Color.yellow;
                     for (int i = 1; i < 7; i++)
                     {
-                        stageSelectImage[i-1].sprite = world2Sprite[i];
+                        stageSelectImage[i-1].sprite = world4Sprite[i];
                         stageSelectImage[i-1].GetComponentInChildren<TextMeshProUGUI>().text = "4-" + i.ToString();
                         if (i == 6)
                         {
@@ -305,7 +305,7 @@ namespace sufferingshot.SystemControll
                     WorldStaeImage.color = Color.black;
                     for (int i = 1; i < 7; i++)
                     {
-                        stageSelectImage[i-1].sprite = world2Sprite[i];
+                        stageSelectImage[i-1].sprite = world5Sprite[i];
                         stageSelectImage[i-1].GetComponentInChildren<TextMeshProUGUI>().text = "5-" + i.ToString();
                         if (i == 6)
                         {
@@ -318,7 +318,7 @@ namespace sufferingshot.SystemControll
                     WorldStaeImage.color = Color.gray;
                     for (int i = 1; i < 7; i++)
                     {
-                        stageSelectImage[i-1].sprite = world2Sprite[i];
+                        stageSelectImage[i-1].sprite = world6Sprite[i];
                         stageSelectImage[i-1].GetComponentInChildren<TextMeshProUGUI>().text = "6-" + i.ToString();
                         if (i == 6)
                         {

@@ -54,9 +54,8 @@ namespace sufferingshot.SystemControll
                         width = 1980;
                         height = 1080;
 
-                        // Reads the fullscreen flag from the temporary data, not momentData, so a
-                        // fullscreen change made on this panel is not used here.
-                        Screen.SetResolution(width, height,TemporaryDataList.FullScreenCheck,60);
+                        // Uses the panel's own fullscreen choice, so a change made on this panel is kept.
+                        Screen.SetResolution(width, height,momentData.FullScreenCheck,60);
                     }
                     else
                     {
@@ -64,7 +63,7 @@ namespace sufferingshot.SystemControll
                         width = 1280;
                         height = 720;
 
-                        Screen.SetResolution(width, height, TemporaryDataList.FullScreenCheck, 60);
+                        Screen.SetResolution(width, height, momentData.FullScreenCheck, 60);
                     }
 
                     uIChange.ResolutionChange(momentData.ScreenId);

@@ -51,7 +51,7 @@ namespace sufferingshot.SystemControll
         public MomentDataList StageMomentData = new MomentDataList();
         MomentDataList _stageMoment = new MomentDataList();
 
-        int _speedId = default;
+        int _speedId = -1;
         public int SpeedId = 0;
 
         bool[] _clearMissionList = new bool[3];

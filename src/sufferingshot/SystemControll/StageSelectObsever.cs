@@ -70,11 +70,23 @@ namespace sufferingshot.SystemControll
         /// </summary>
         private void NewStageSelectCheck()
         {
-            // Both clear flags lead to world index 1, so 1 is the highest world index reachable
-            // here.
-            if (TemporaryDataList.ClearWorld2)
+            // The highest world whose previous world is cleared: ClearWorld1..5 lead to world
+            // index 1..5.
+            if (TemporaryDataList.ClearWorld5)
             {
-                wordId = 1;
+                wordId = 5;
+            }
+            else if (TemporaryDataList.ClearWorld4)
+            {
+                wordId = 4;
+            }
+            else if (TemporaryDataList.ClearWorld3)
+            {
+                wordId = 3;
+            }
+            else if (TemporaryDataList.ClearWorld2)
+            {
+                wordId = 2;
             }
             else if (TemporaryDataList.ClearWorld1)
             {
@@ -106,6 +118,46 @@ namespace sufferingshot.SystemControll
                     else if (TemporaryDataList.ClearStaga2_3) { stageId = 2; }
                     else if (TemporaryDataList.ClearStaga2_2) { stageId = 1; }
                     else if (TemporaryDataList.ClearStaga2_1) { stageId = 0; }
+                    else { stageId = 0; }
+                    break;
+
+                case 2:
+                    if (TemporaryDataList.ClearStaga3_6) { stageId = 5; }
+                    else if (TemporaryDataList.ClearStaga3_5) { stageId = 4; }
+                    else if (TemporaryDataList.ClearStaga3_4) { stageId = 3; }
+                    else if (TemporaryDataList.ClearStaga3_3) { stageId = 2; }
+                    else if (TemporaryDataList.ClearStaga3_2) { stageId = 1; }
+                    else if (TemporaryDataList.ClearStaga3_1) { stageId = 0; }
+                    else { stageId = 0; }
+                    break;
+
+                case 3:
+                    if (TemporaryDataList.ClearStaga4_6) { stageId = 5; }
+                    else if (TemporaryDataList.ClearStaga4_5) { stageId = 4; }
+                    else if (TemporaryDataList.ClearStaga4_4) { stageId = 3; }
+                    else if (TemporaryDataList.ClearStaga4_3) { stageId = 2; }
+                    else if (TemporaryDataList.ClearStaga4_2) { stageId = 1; }
+                    else if (TemporaryDataList.ClearStaga4_1) { stageId = 0; }
+                    else { stageId = 0; }
+                    break;
+
+                case 4:
+                    if (TemporaryDataList.ClearStaga5_6) { stageId = 5; }
+                    else if (TemporaryDataList.ClearStaga5_5) { stageId = 4; }
+                    else if (TemporaryDataList.ClearStaga5_4) { stageId = 3; }
+                    else if (TemporaryDataList.ClearStaga5_3) { stageId = 2; }
+                    else if (TemporaryDataList.ClearStaga5_2) { stageId = 1; }
+                    else if (TemporaryDataList.ClearStaga5_1) { stageId = 0; }
+                    else { stageId = 0; }
+                    break;
+
+                case 5:
+                    if (TemporaryDataList.ClearStaga6_6) { stageId = 5; }
+                    else if (TemporaryDataList.ClearStaga6_5) { stageId = 4; }
+                    else if (TemporaryDataList.ClearStaga6_4) { stageId = 3; }
+                    else if (TemporaryDataList.ClearStaga6_3) { stageId = 2; }
+                    else if (TemporaryDataList.ClearStaga6_2) { stageId = 1; }
+                    else if (TemporaryDataList.ClearStaga6_1) { stageId = 0; }
                     else { stageId = 0; }
                     break;
 
@@ -159,9 +211,9 @@ namespace sufferingshot.SystemControll
                         {
                             if(stageMove)
                             {
-                                // Scene indices follow the build order: world 0 stages 0..5 map to
-                                // scenes 2..7, and world 1 maps to 8..13. Any stageId outside 0..5
-                                // loads nothing.
+                                // Scene indices follow the build order: world w, stage s maps to
+                                // scene 2 + 6 * w + s (world 0 to 2..7, world 5 to 32..37). Any
+                                // stageId outside 0..5 loads nothing.
                                 switch (wordId)
                                 {
                                     case 0:
@@ -180,6 +232,38 @@ namespace sufferingshot.SystemControll
                                         else if (stageId == 3) { UnityEngine.SceneManagement.SceneManager.LoadScene(11); }
                                         else if (stageId == 4) { UnityEngine.SceneManagement.SceneManager.LoadScene(12); }
                                         else if (stageId == 5) { UnityEngine.SceneManagement.SceneManager.LoadScene(13); }
+                                        break;
+                                    case 2:
+                                        if (stageId == 0) { UnityEngine.SceneManagement.SceneManager.LoadScene(14); }
+                                        else if (stageId == 1) { UnityEngine.SceneManagement.SceneManager.LoadScene(15); }
+                                        else if (stageId == 2) { UnityEngine.SceneManagement.SceneManager.LoadScene(16); }
+                                        else if (stageId == 3) { UnityEngine.SceneManagement.SceneManager.LoadScene(17); }
+                                        else if (stageId == 4) { UnityEngine.SceneManagement.SceneManager.LoadScene(18); }
+                                        else if (stageId == 5) { UnityEngine.SceneManagement.SceneManager.LoadScene(19); }
+                                        break;
+                                    case 3:
+                                        if (stageId == 0) { UnityEngine.SceneManagement.SceneManager.LoadScene(20); }
+                                        else if (stageId == 1) { UnityEngine.SceneManagement.SceneManager.LoadScene(21); }
+                                        else if (stageId == 2) { UnityEngine.SceneManagement.SceneManager.LoadScene(22); }
+                                        else if (stageId == 3) { UnityEngine.SceneManagement.SceneManager.LoadScene(23); }
+                                        else if (stageId == 4) { UnityEngine.SceneManagement.SceneManager.LoadScene(24); }
+                                        else if (stageId == 5) { UnityEngine.SceneManagement.SceneManager.LoadScene(25); }
+                                        break;
+                                    case 4:
+                                        if (stageId == 0) { UnityEngine.SceneManagement.SceneManager.LoadScene(26); }
+                                        else if (stageId == 1) { UnityEngine.SceneManagement.SceneManager.LoadScene(27); }
+                                        else if (stageId == 2) { UnityEngine.SceneManagement.SceneManager.LoadScene(28); }
+                                        else if (stageId == 3) { UnityEngine.SceneManagement.SceneManager.LoadScene(29); }
+                                        else if (stageId == 4) { UnityEngine.SceneManagement.SceneManager.LoadScene(30); }
+                                        else if (stageId == 5) { UnityEngine.SceneManagement.SceneManager.LoadScene(31); }
+                                        break;
+                                    case 5:
+                                        if (stageId == 0) { UnityEngine.SceneManagement.SceneManager.LoadScene(32); }
+                                        else if (stageId == 1) { UnityEngine.SceneManagement.SceneManager.LoadScene(33); }
+                                        else if (stageId == 2) { UnityEngine.SceneManagement.SceneManager.LoadScene(34); }
+                                        else if (stageId == 3) { UnityEngine.SceneManagement.SceneManager.LoadScene(35); }
+                                        else if (stageId == 4) { UnityEngine.SceneManagement.SceneManager.LoadScene(36); }
+                                        else if (stageId == 5) { UnityEngine.SceneManagement.SceneManager.LoadScene(37); }
                                         break;
 
                                     default:
@@ -279,8 +363,8 @@ namespace sufferingshot.SystemControll
             switch (StageMode)
             {
                 case SelectMode.World:
-                    // Moving right in World mode requires the current world's clear flag; world 1
-                    // stays at 1. The method returns here, so the stage cursor does not move.
+                    // Moving right in World mode requires the current world's clear flag; the last
+                    // world stays. The method returns here, so the stage cursor does not move.
                     switch (wordId)
                     {
                         case 0:
@@ -295,7 +379,43 @@ namespace sufferingshot.SystemControll
                         case 1:
                             if (TemporaryDataList.ClearWorld2)
                             {
-                                wordId = 1;
+                                wordId = 2;
+                                selectUI.WorldStageSet(wordId);
+                            }
+                            else { return; }
+                            break;
+
+                        case 2:
+                            if (TemporaryDataList.ClearWorld3)
+                            {
+                                wordId = 3;
+                                selectUI.WorldStageSet(wordId);
+                            }
+                            else { return; }
+                            break;
+
+                        case 3:
+                            if (TemporaryDataList.ClearWorld4)
+                            {
+                                wordId = 4;
+                                selectUI.WorldStageSet(wordId);
+                            }
+                            else { return; }
+                            break;
+
+                        case 4:
+                            if (TemporaryDataList.ClearWorld5)
+                            {
+                                wordId = 5;
+                                selectUI.WorldStageSet(wordId);
+                            }
+                            else { return; }
+                            break;
+
+                        case 5:
+                            if (TemporaryDataList.ClearWorld6)
+                            {
+                                wordId = 5;
                                 selectUI.WorldStageSet(wordId);
                             }
                             else { return; }
@@ -340,6 +460,26 @@ namespace sufferingshot.SystemControll
 
                         case 1:
                             wordId = 0;
+                            selectUI.WorldStageSet(wordId);
+                            break;
+
+                        case 2:
+                            wordId = 1;
+                            selectUI.WorldStageSet(wordId);
+                            break;
+
+                        case 3:
+                            wordId = 2;
+                            selectUI.WorldStageSet(wordId);
+                            break;
+
+                        case 4:
+                            wordId = 3;
+                            selectUI.WorldStageSet(wordId);
+                            break;
+
+                        case 5:
+                            wordId = 4;
                             selectUI.WorldStageSet(wordId);
                             break;
 
