@@ -6,7 +6,10 @@ namespace Example
 {
     public static partial class Scenes
     {
-        /// <summary>Home (1): one object with the home scripts; panels hold their items and start hidden.</summary>
+        /// <summary>
+        /// Home (1): one object with the home scripts; panels hold their items, the save/load panel and
+        /// the confirmation start hidden, and the stage cover is gray so it shows while it covers the stages.
+        /// </summary>
         static void Home()
         {
             var home = new GameObject("Home");

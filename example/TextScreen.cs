@@ -26,7 +26,11 @@ namespace Example
                 if (!g.activeInHierarchy) { continue; }
                 if (Fields.Panels.Contains(g)) { text.AppendLine(g.name + ": shown"); }
                 var label = g.GetComponent<TextMeshProUGUI>();
-                if (label != null && label.enabled) { text.AppendLine(g.name + ": " + label.text + (label.color == Color.white ? "" : " [" + Colour(label.color) + "]")); }
+                if (label != null && label.enabled)
+                {
+                    var at = g.transform.position;
+                    text.AppendLine(g.name + (at.x == 0 && at.y == 0 ? "" : " at " + (Vector2)at) + ": " + label.text + (label.color == Color.white ? "" : " [" + Colour(label.color) + "]"));
+                }
                 var image = g.GetComponent<Image>();
                 if (image != null && image.enabled && image.color != Color.white)
                 {

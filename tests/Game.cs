@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using Example;
 using sufferingshot.DataBase;
+using sufferingshot.SystemControll;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -16,7 +17,10 @@ namespace Tests
     {
         public static string DataPath { get; private set; }
 
-        /// <summary>Boots the title (which writes the save files), then loads the given scene.</summary>
+        /// <summary>
+        /// Boots the title (which writes the save files); for another scene, takes the system record
+        /// into TemporaryDataList as a new game does, then loads the scene.
+        /// </summary>
         public static void Boot(int scene = 0)
         {
             foreach (var f in typeof(TemporaryDataList).GetFields(BindingFlags.Public | BindingFlags.Static))
@@ -27,7 +31,11 @@ namespace Tests
             if (DataPath != null && Directory.Exists(DataPath)) { Directory.Delete(DataPath, true); }
             DataPath = Path.Combine(Path.GetTempPath(), "suffering-" + Guid.NewGuid().ToString("N"));
             Play.Start(DataPath);
-            if (scene != 0) { Load(scene); }
+            if (scene != 0)
+            {
+                new DataBaseChangeData().SystemSaveChangeTempData();
+                Load(scene);
+            }
         }
 
         public static void Load(int scene)

@@ -1,71 +1,10 @@
-using UnityEngine;
-using OriginalInterface;
-
 namespace sufferingshot.SystemControll
 {
     /// <summary>
-    /// 3-4の敵出現を管理する
+    /// 3-4の敵出現を管理する。3-3と同じ予定: waves 1 and 2 start at 5 s and 15 s and stop at 120 s
+    /// and 150 s, and goal wave 0 starts once the timer passes limitTime.
     /// </summary>
-    public class Stage3_4Operation : MonoBehaviour, IStageWaveUpdate
+    public class Stage3_4Operation : Stage3_3Operation
     {
-        [SerializeField]
-        private EnemyWaveObsever enemyWave;
-        [SerializeField]
-        private float timer;
-        [SerializeField]
-        private float limitTime;
-
-        private bool goalEnemyStart;
-
-        private bool wave1Start;
-        private bool wave2Start;
-
-        private bool wave1Stop;
-        private bool wave2Stop;
-
-        public void IWaveInputMastere()
-        {
-            TimerMeasuremnt();
-            WaveEnemyStart();
-            WaveEnemyStop();
-        }
-
-        private void TimerMeasuremnt()
-        {
-            timer += Time.deltaTime;
-        }
-
-        private void WaveEnemyStart()
-        {
-            if (5f < timer && !wave1Start)
-            {
-                wave1Start = true;
-                enemyWave.StartEnemyWaveOperation(1);
-            }
-            if (15f < timer && !wave2Start)
-            {
-                wave2Start = true;
-                enemyWave.StartEnemyWaveOperation(2);
-            }
-            if (!goalEnemyStart && limitTime < timer)
-            {
-                goalEnemyStart = true;
-                enemyWave.StartEnemyWaveOperation(0);
-            }
-        }
-
-        private void WaveEnemyStop()
-        {
-            if (120f < timer && !wave1Stop)
-            {
-                wave1Stop = true;
-                enemyWave.StopEnemyWaveOperation(1);
-            }
-            if (150f < timer && !wave2Stop)
-            {
-                wave2Stop = true;
-                enemyWave.StopEnemyWaveOperation(2);
-            }
-        }
     }
 }
