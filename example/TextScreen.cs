@@ -8,13 +8,16 @@ using UnityEngine.UI;
 
 namespace Example
 {
-    /// <summary>Prints what a player would see: visible texts, coloured images, sliders, screen and mixer.</summary>
+    /// <summary>
+    /// Prints what a player would see: visible texts, images that are coloured or show a sprite,
+    /// sliders, shown panels, the resolution and the mixer.
+    /// </summary>
     public static class TextScreen
     {
         static readonly Dictionary<Color, string> names = new Dictionary<Color, string>
         {
             [Color.red] = "red", [Color.green] = "green", [Color.blue] = "blue", [Color.black] = "black",
-            [Color.yellow] = "yellow", [Color.gray] = "gray",
+            [Color.yellow] = "yellow", [Color.gray] = "gray", [Color.white] = "white",
         };
 
         public static string Show()
@@ -32,9 +35,9 @@ namespace Example
                     text.AppendLine(g.name + (at.x == 0 && at.y == 0 ? "" : " at " + (Vector2)at) + ": " + label.text + (label.color == Color.white ? "" : " [" + Colour(label.color) + "]"));
                 }
                 var image = g.GetComponent<Image>();
-                if (image != null && image.enabled && image.color != Color.white)
+                if (image != null && image.enabled && (image.color != Color.white || image.sprite != null))
                 {
-                    text.AppendLine(g.name + ": " + Colour(image.color));
+                    text.AppendLine(g.name + ": " + Colour(image.color) + (image.sprite == null ? "" : ", " + image.sprite.name));
                 }
                 var slider = g.GetComponent<Slider>();
                 if (slider != null) { text.AppendLine(g.name + ": " + Number(slider.value) + "/" + Number(slider.maxValue)); }
