@@ -28,7 +28,7 @@ namespace Example
 
         public static T Fill<T>(T script) where T : Component
         {
-            foreach (var f in Serialized(script.GetType()))
+            foreach (var f in Engine.Serialized(script.GetType()))
             {
                 var type = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
                 if (Array.IndexOf(placeholders, type) < 0) { continue; }
@@ -105,14 +105,6 @@ namespace Example
                 if (f != null) { return f; }
             }
             throw new MissingFieldException(type.Name, name);
-        }
-
-        static IEnumerable<FieldInfo> Serialized(Type type)
-        {
-            foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-            {
-                if (f.IsPublic || f.IsDefined(typeof(SerializeField))) { yield return f; }
-            }
         }
     }
 }

@@ -1,6 +1,5 @@
 using Example;
 using sufferingshot.DataBase;
-using sufferingshot.SystemControll;
 using Xunit;
 
 namespace Tests
@@ -52,9 +51,7 @@ namespace Tests
         [Fact]
         public void StageSelectConfirmLoadsChosenWorldAndStage()
         {
-            Game.Boot();
-            new DataBaseChangeData().SystemSaveChangeTempData();
-            Game.Load(1);
+            Game.Boot(1);
             TemporaryDataList.ClearWorld1 = TemporaryDataList.ClearWorld2 = true;
             TemporaryDataList.ClearWorld3 = TemporaryDataList.ClearWorld4 = true;
             Keys("Down", "Down", "Accept", "Cancel", "Right", "Accept", "Accept", "Accept");

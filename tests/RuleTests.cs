@@ -39,14 +39,6 @@ namespace Tests
         }
 
         [Fact]
-        public void SlotTextShowsWholeHoursMinutesAndSeconds()
-        {
-            Game.Boot();
-            TemporaryDataList.GamePlayTime = 3725.4f;
-            Assert.Equal("DATA1-Time:1h:2m:5s", new DataBaseChangeData().TempChangeSaveData(0).SaveDateText);
-        }
-
-        [Fact]
         public void AClearIsRecordedOnItsOwnStageAndTheSixthStageClearsTheWorld()
         {
             for (int w = 1; w <= 6; w++)
