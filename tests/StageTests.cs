@@ -52,6 +52,12 @@ namespace Tests
             Assert.Contains("lastCheckText: ステージやり直しますか？", Game.Screen);
             Assert.Contains("lastCheckSelect[1]: red", Game.Screen);
 
+            Play.Press("Start");
+            Play.Press("Start");
+            Assert.DoesNotContain("lastCheckPanel: shown", Game.Screen);
+            Play.Press("MoveDown");
+            Assert.Contains("menuList[1]: red", Game.Screen);
+            Play.Press("Shot");
             Play.Press("MoveLeft");
             Play.Press("Shot");
             Play.Wait(1f);

@@ -154,6 +154,8 @@ namespace sufferingshot.SystemControll
                 if(StageMode == StageModeSet.Pause) 
                 {
                     menuListId = 0;
+                    lastCheckMode = false;
+                    uIChange.LastCheckUINonActive();
                     uIChange.MenuUIActive();
                     uIChange.MenuSelectUIChange(menuListId);
                 }
