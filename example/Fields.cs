@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Audio;
@@ -89,22 +88,12 @@ namespace Example
 
         public static void Set(object script, string field, object value)
         {
-            Field(script.GetType(), field).SetValue(script, value);
+            Engine.Field(script.GetType(), field).SetValue(script, value);
         }
 
         public static object Get(object script, string field)
         {
-            return Field(script.GetType(), field).GetValue(script);
-        }
-
-        static FieldInfo Field(Type type, string name)
-        {
-            for (var t = type; t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null) { return f; }
-            }
-            throw new MissingFieldException(type.Name, name);
+            return Engine.Field(script.GetType(), field).GetValue(script);
         }
     }
 }

@@ -64,7 +64,7 @@ public class ES3Writer
     /// <summary>Reads the named field by reflection and writes it under that name.</summary>
     public void WritePrivateField(string name, object objectContainingField)
     {
-        var field = ES3Reflection.Field(objectContainingField.GetType(), name);
+        var field = UnityEngine.Engine.Field(objectContainingField.GetType(), name);
         target[name] = ES3TypeMgr.Write(field.GetValue(objectContainingField), field.FieldType);
     }
 
@@ -99,7 +99,7 @@ public class ES3Reader
 
     public void SetPrivateField(string name, object value, object objectContainingField)
     {
-        ES3Reflection.Field(objectContainingField.GetType(), name).SetValue(objectContainingField, value);
+        UnityEngine.Engine.Field(objectContainingField.GetType(), name).SetValue(objectContainingField, value);
     }
 
     public void Skip() { }
@@ -148,19 +148,6 @@ namespace ES3Internal
             var writer = new ES3Writer();
             type.Write(value, writer);
             return writer.Result;
-        }
-    }
-
-    static class ES3Reflection
-    {
-        internal static FieldInfo Field(Type type, string name)
-        {
-            for (var t = type; t != null; t = t.BaseType)
-            {
-                var f = t.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-                if (f != null) { return f; }
-            }
-            throw new MissingFieldException(type.Name, name);
         }
     }
 }
