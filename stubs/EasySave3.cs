@@ -35,13 +35,13 @@ public static class ES3
         return new ES3Reader(node).Read<T>();
     }
 
-    public static bool FileExists(string filePath) { return File.Exists(new ES3Settings { path = filePath }.FullPath); }
+    public static bool FileExists(string filePath, ES3Settings settings) { return File.Exists(new ES3Settings { directory = settings.directory, path = filePath }.FullPath); }
 }
 
 public class ES3Settings
 {
     public ES3.Location location = ES3.Location.File;
-    public ES3.Directory directory = ES3.Directory.DataPath;
+    public ES3.Directory directory = ES3.Directory.PersistentDataPath;
     public string path = "SaveFile.es3";
 
     internal string FullPath => Path.Combine(directory == ES3.Directory.DataPath ? UnityEngine.Application.dataPath : Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), path);

@@ -6,7 +6,7 @@ namespace Tests
 {
     public class HomeTests
     {
-        static readonly ES3Settings saves = new ES3Settings { path = "save/save.json" };
+        static readonly ES3Settings saves = new ES3Settings { directory = ES3.Directory.DataPath, path = "save/save.json" };
 
         static void Keys(params string[] actions)
         {

@@ -24,7 +24,7 @@ namespace Tests
                 else if (p.PropertyType == typeof(float)) { p.SetValue(saved, n + 0.5f); }
                 else if (p.PropertyType == typeof(string)) { p.SetValue(saved, "text" + n); }
             }
-            var settings = new ES3Settings { path = "save/round.json" };
+            var settings = new ES3Settings { directory = ES3.Directory.DataPath, path = "save/round.json" };
             ES3.Save("slot", saved, settings);
             var loaded = ES3.Load<SaveDataList>("slot", settings);
 

@@ -434,7 +434,7 @@ namespace sufferingshot.SystemControll
             }
             else if(TemporaryDataList.ScreenId==1)
             {
-                Screen.SetResolution(1980, 1080, TemporaryDataList.FullScreenCheck, 60);
+                Screen.SetResolution(1920, 1080, TemporaryDataList.FullScreenCheck, 60);
             }
 
         }
@@ -443,8 +443,11 @@ namespace sufferingshot.SystemControll
         {
             string systemPath = "save/system.json";
             string savePath = "save/save.json";
-            bool system = ES3.FileExists(systemPath);
-            bool save = ES3.FileExists(savePath);
+            // Looks in the application's data path, where FirstTimeSaveDataSet writes both files.
+            ES3Settings es3 = new ES3Settings();
+            es3.directory = ES3.Directory.DataPath;
+            bool system = ES3.FileExists(systemPath, es3);
+            bool save = ES3.FileExists(savePath, es3);
 
             // If either file is missing, both files are rewritten from the master data.
             if (system == false || save == false)
