@@ -73,7 +73,8 @@ namespace Tests
             Play.Press("Up");
             Play.Press("Right");
             Assert.True(UnityEngine.Screen.fullScreen);
-            Assert.Equal(1980, UnityEngine.Screen.width);
+            Assert.Equal(1920, UnityEngine.Screen.width);
+            Assert.Contains("resolutionText: 1920*1080", Game.Screen);
             Play.Press("Down");
             Play.Press("Down");
             Play.Press("Right");
@@ -91,6 +92,7 @@ namespace Tests
             Play.Start(Game.DataPath);
             Assert.True(Scenes.Mixer.GetFloat("BGMVol", out var read) && read == bgm);
             Assert.True(UnityEngine.Screen.fullScreen);
+            Assert.Equal(1920, UnityEngine.Screen.width);
         }
 
         [Fact]

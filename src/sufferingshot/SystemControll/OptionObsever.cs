@@ -51,7 +51,7 @@ namespace sufferingshot.SystemControll
                         // Plus always picks the larger size and minus the smaller; there are only
                         // two resolutions.
                         momentData.ScreenId = 1;
-                        width = 1980;
+                        width = 1920;
                         height = 1080;
 
                         // Uses the panel's own fullscreen choice, so a change made on this panel is kept.
@@ -184,7 +184,7 @@ namespace sufferingshot.SystemControll
             }
             else if (momentData.ScreenId == 1)
             {
-                width = 1980;
+                width = 1920;
                 height = 1080;
             }
 

@@ -57,7 +57,7 @@ namespace sufferingshot.SystemControll
                     break;
 
                 case 1:
-                    resolutionText.text = "1980*1080";
+                    resolutionText.text = "1920*1080";
                     break;
             }
 
