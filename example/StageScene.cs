@@ -100,13 +100,11 @@ namespace Example
             {
                 Fields.Set(Enemy(waves[0], new Vector3(0, 0, 30), 4f, 1f, 3000, 5, 2000, 0).GetComponent<EnemyCore>(), "goalMode", true);
             }
-            // StageUpdateObsever stops at the first empty one of its eight EnemyMove slots, before
-            // moving the enemy bullets, so every stage has at least eight enemies. The first enemy of
-            // each wave is a battery that stops in range and fires.
+            // Three enemies a wave; the first is a battery that stops in range and fires.
             for (int w = 1; w <= waveCount; w++)
             {
                 waves[w] = new GameObject("waveObj[" + w + "]");
-                for (int j = 0; j < (7 + waveCount - 1) / waveCount; j++)
+                for (int j = 0; j < 3; j++)
                 {
                     var enemy = Enemy(waves[w], new Vector3(0, 0, 30 + 5 * j), j == 0 ? 4f : -3f, 0.5f, 500, 5, 500, 2);
                     if (j == 0) { Battery(enemy, bullet, "batteryMode"); }

@@ -102,22 +102,28 @@ namespace Tests
         }
 
         [Fact]
-        public void TheBossSliderFallsWithHitsAndItFiresOnceItHasLostHp()
+        public void TheBossHoldsFireWhileItEntersAndItsShotsFlyOnceItHasLostHp()
         {
             NewGame(37);
             Play.Wait(4.2f);
-            // Out of the line the waves fly down, and that the boss fires down before it stops.
+            // Out of the line the waves fly down.
             Play.Hold(0.5f, "MoveRight");
-            Play.Wait(45f);
+            Play.Wait(40f);
             var boss = GameObject.Find("waveObj[0]").transform.GetChild(0);
             var bullets = (GameObject[])Fields.Get(boss.GetComponent<EnemyShotObsever>(), "shotObj");
+            Assert.InRange(boss.position.z, 4.5f, 7.5f);
+            Assert.DoesNotContain(bullets, b => b.activeSelf);
+            Play.Wait(5f);
             Assert.Equal(4f, boss.position.z, 1);
             Assert.Contains("bossHpSlider: 10000/10000", Game.Screen);
             Assert.DoesNotContain(bullets, b => b.activeSelf);
 
             while (Number("bossHpSlider") > 7500) { Play.Hold(0.2f, "Shot"); }
             Play.Wait(0.2f);
-            Assert.Contains(bullets, b => b.activeSelf);
+            var fired = bullets.First(b => b.activeSelf).transform;
+            float z = fired.position.z;
+            Play.Wait(0.2f);
+            Assert.True(fired.position.z < z);
         }
 
         [Fact]

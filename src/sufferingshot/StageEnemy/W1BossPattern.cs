@@ -57,7 +57,7 @@ namespace sufferingshot.StageEnemy
             else if (atackMode && maxHp - 8000f <= hp)
             {
             }
-            else
+            else if (atackMode)
             {
                 enemyShot.ShotActivSet();
             }

@@ -78,7 +78,7 @@ namespace sufferingshot.StageEnemy
             {
                 enemyShot.ShotActivSet();
             }
-            else
+            else if (atackMode)
             {
                 enemyShot.ShotActivSet();
             }

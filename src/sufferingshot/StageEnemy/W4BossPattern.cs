@@ -60,7 +60,7 @@ namespace sufferingshot.StageEnemy
             {
                 enemyShot.ShotActivSet();
             }
-            else
+            else if (atackMode)
             {
                 enemyShot.ShotActivSet();
             }

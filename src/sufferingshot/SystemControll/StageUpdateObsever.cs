@@ -147,9 +147,9 @@ namespace sufferingshot.SystemControll
             {
                 if(EnemyMove[i] == null)
                 {
-                    // This return also skips the enemy shot loop below whenever any EnemyMove slot
-                    // is empty.
-                    return;
+                    // Ends only this loop, so the enemy shots below still move when some EnemyMove
+                    // slot is empty.
+                    break;
                 }
 
                 EnemyMove[i].FixMaster(StageIupdate.StageMode);
