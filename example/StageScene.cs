@@ -156,14 +156,14 @@ namespace Example
             return Engine.Asset(efect);
         }
 
-        /// <summary>A volley of stacked bullets (they all start at the pattern's position).</summary>
+        /// <summary>A volley of bullets side by side, 0.3 apart.</summary>
         static GameObject Pattern(int bullets)
         {
             var pattern = new GameObject("PlayerSotPattarn");
             pattern.AddComponent<PlayerSotPattarn>();
             for (int i = 0; i < bullets; i++)
             {
-                var bullet = Body(Child(pattern, "PlayerShot", new Vector3()), 0.2f);
+                var bullet = Body(Child(pattern, "PlayerShot", new Vector3((i - (bullets - 1) / 2f) * 0.3f, 0, 0)), 0.2f);
                 Fields.Fill(bullet.AddComponent<PlayerShotCollider>());
                 bullet.AddComponent<ShotMover>();
             }

@@ -3,6 +3,7 @@ using System.Text.RegularExpressions;
 using Example;
 using sufferingshot.DataBase;
 using sufferingshot.StageEnemy;
+using sufferingshot.StagePlayer;
 using UnityEngine;
 using Xunit;
 
@@ -34,6 +35,8 @@ namespace Tests
             Assert.Contains("m3Text: 0/5", Game.Screen);
 
             Play.Hold(10f, "Shot");
+            var volley = ((GameObject[])Fields.Get(GameObject.Find("Player").GetComponent<PlayerShotObsever>(), "shotObject")).First(p => p.activeSelf).transform;
+            Assert.NotEqual(volley.GetChild(0).position.x, volley.GetChild(1).position.x);
             int kills = Number("m3Text");
             Assert.InRange(kills, 1, 4);
             Assert.Equal(500 * kills, Number("getPointText"));

@@ -318,6 +318,7 @@ namespace sufferingshot.StagePlayer
     public class PlayerSotPattarn : MonoBehaviour
     {
         private GameObject[] shotObj;
+        private Vector3[] shotPos;
         private float atk;
         private float speed;
 
@@ -330,11 +331,13 @@ namespace sufferingshot.StagePlayer
             // shotObj for NonActivShotObj to work.
             int i = transform.childCount;
             shotObj = new GameObject[i];
+            shotPos = new Vector3[i];
 
             int j = 0;
             foreach (Transform child in transform)
             {
                 shotObj[j] = child.gameObject;
+                shotPos[j] = child.localPosition;
                 j++;
             }
             for(int k = 0; k < i; k++)
@@ -350,8 +353,8 @@ namespace sufferingshot.StagePlayer
         }
 
         /// <summary>
-        /// Bullets moved during the last volley, so each one is put back at the pattern's position
-        /// before it is reactivated.
+        /// Bullets moved during the last volley, so each one is put back at its own place in the
+        /// pattern before it is reactivated.
         /// </summary>
         public void ShotObjActivSet()
         {
@@ -360,7 +363,7 @@ namespace sufferingshot.StagePlayer
             {
                 if (shotObj[i] != null)
                 {
-                    shotObj[i].transform.position = gameObject.transform.position;
+                    shotObj[i].transform.localPosition = shotPos[i];
                     shotObj[i].SetActive(true);
                 }
             }
