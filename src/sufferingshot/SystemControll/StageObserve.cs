@@ -214,7 +214,7 @@ namespace sufferingshot.SystemControll
             // The UI is drawn from the last-notified copy, not from the values just passed in.
             uIChange.ClearMissionImageSet(_clearMissionList);
 
-            if(_clearMissionList[0] != misson1 &&  _clearMissionList[1] != misson2 && _clearMissionList[2] != misson3)
+            if(_clearMissionList[0] != misson1 || _clearMissionList[1] != misson2 || _clearMissionList[2] != misson3)
             {
                 if(ClearMissionState == null) { return; }
 
