@@ -54,7 +54,9 @@ namespace Tests
             Game.Boot(1);
             TemporaryDataList.ClearWorld1 = TemporaryDataList.ClearWorld2 = true;
             TemporaryDataList.ClearWorld3 = TemporaryDataList.ClearWorld4 = true;
-            Keys("Down", "Down", "Accept", "Cancel", "Right", "Accept", "Accept", "Accept");
+            Keys("Down", "Down", "Accept", "Cancel", "Right");
+            Assert.Contains("stageSelectImage[5]: white, world5Sprite[6]", Game.Screen);
+            Keys("Accept", "Accept", "Accept");
             Assert.Equal(26, Game.Scene);
         }
 
