@@ -561,7 +561,7 @@ namespace sufferingshot.SystemControll
 
 
         // テンポラリー内の各ステージ用データを取り出して、テンポラリーにあるステージ外のデータと合成して、合成後のデータをステージデータに渡す関数
-        public MomentDataList TempChangeMomentStageData(int w, int s)
+        public MomentDataList TempChangeMomentStageData(int world, int stage)
         {
             // This builds the per-stage working data from the session: stats and levels, then the
             // one stage's two flags, then options. It takes a fresh object each call, so nothing
@@ -604,12 +604,12 @@ namespace sufferingshot.SystemControll
             momentDateList.StageGetPoint = 0;
 
 
-            // w and s select a single stage, both in 1 to 6. For a pair outside that range,
+            // world and stage select a single stage, both in 1 to 6. For a pair outside that range,
             // StageClearCheck and StageMissionClearCheck keep whatever MomentDataList starts with,
             // and no exception is raised.
-            if (w == 1)
+            if (world == 1)
             {
-                switch(s)
+                switch(stage)
                 {
                     case 1:
                         // Stage fields are named Staga and missions Mission, with the world number
@@ -639,9 +639,9 @@ namespace sufferingshot.SystemControll
                         break;
                 }
             }
-            if (w == 2)
+            if (world == 2)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         momentDateList.StageClearCheck = TemporaryDataList.ClearStaga2_1;
@@ -669,9 +669,9 @@ namespace sufferingshot.SystemControll
                         break;
                 }
             }
-            if (w == 3)
+            if (world == 3)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         momentDateList.StageClearCheck = TemporaryDataList.ClearStaga3_1;
@@ -699,9 +699,9 @@ namespace sufferingshot.SystemControll
                         break;
                 }
             }
-            if (w == 4)
+            if (world == 4)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         momentDateList.StageClearCheck = TemporaryDataList.ClearStaga4_1;
@@ -729,9 +729,9 @@ namespace sufferingshot.SystemControll
                         break;
                 }
             }
-            if (w == 5)
+            if (world == 5)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         momentDateList.StageClearCheck = TemporaryDataList.ClearStaga5_1;
@@ -759,9 +759,9 @@ namespace sufferingshot.SystemControll
                         break;
                 }
             }
-            if (w == 6)
+            if (world == 6)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         momentDateList.StageClearCheck = TemporaryDataList.ClearStaga6_1;
@@ -912,23 +912,23 @@ namespace sufferingshot.SystemControll
         }
 
         // モーメントの中身をテンポラリーに取り込む
-        public void MomentChangeTempData(MomentDataList momentData , int w , int s)
+        public void MomentChangeTempData(MomentDataList momentData , int world , int stage)
         {
             // SpeedLevel is replaced, not added, unlike the purchase path above. The moment's
             // value becomes the session value as is.
             TemporaryDataList.SpeedLevel = momentData.SpeedLevel;
 
             // Points earned in the stage and the time spent are added onto the session totals.
-            // They are applied before the world and stage check, so an unknown w or s still
+            // They are applied before the world and stage check, so an unknown world or stage still
             // records them.
             TemporaryDataList.Point += momentData.StageGetPoint;
             TemporaryDataList.GamePlayTime += momentData.GamePlayTime;
 
             // The world and stage pair picks which clear and mission flags receive the moment's
             // results. The pair must be 1 to 6 each; any other pair changes no flag.
-            if (w == 1)
+            if (world == 1)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         // The flags are assigned rather than ORed, so a moment carrying false
@@ -963,9 +963,9 @@ namespace sufferingshot.SystemControll
 
 
             }
-            if (w == 2)
+            if (world == 2)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         TemporaryDataList.ClearStaga2_1 = momentData.StageClearCheck;
@@ -998,9 +998,9 @@ namespace sufferingshot.SystemControll
 
 
             }
-            if (w == 3)
+            if (world == 3)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         TemporaryDataList.ClearStaga3_1 = momentData.StageClearCheck;
@@ -1033,9 +1033,9 @@ namespace sufferingshot.SystemControll
 
 
             }
-            if (w == 4)
+            if (world == 4)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         TemporaryDataList.ClearStaga4_1 = momentData.StageClearCheck;
@@ -1068,9 +1068,9 @@ namespace sufferingshot.SystemControll
 
 
             }
-            if (w == 5)
+            if (world == 5)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         TemporaryDataList.ClearStaga5_1 = momentData.StageClearCheck;
@@ -1103,9 +1103,9 @@ namespace sufferingshot.SystemControll
 
 
             }
-            if (w == 6)
+            if (world == 6)
             {
-                switch (s)
+                switch (stage)
                 {
                     case 1:
                         TemporaryDataList.ClearStaga6_1 = momentData.StageClearCheck;
