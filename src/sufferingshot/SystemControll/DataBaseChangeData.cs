@@ -377,23 +377,23 @@ namespace sufferingshot.SystemControll
             // below.
             float playTime = data.GamePlayTime;
             
-            // The cast binds before the division, so whole seconds are divided by 60. playSecond
+            // The cast binds before the division, so whole seconds are divided by 60. playTotalMinute
             // therefore holds total whole minutes, not seconds. For example, playTime 3725.4 gives
             // (int)3725.4 = 3725, and 3725 / 60 = 62.
-            int playSecond = (int)playTime / 60;
+            int playTotalMinute = (int)playTime / 60;
 
             // Total minutes divided by 60 gives whole hours. In the example, 62 / 60 = 1.
-            int playHour = playSecond / 60;
+            int playHour = playTotalMinute / 60;
 
             // This is the seconds left within the current minute. In the example, 3725 % 60 = 5.
             // The fraction of a second was already dropped by the cast.
-            int playMinute = (int)playTime % 60;
+            int playSecond = (int)playTime % 60;
 
 
             // The slot label is shown one-based while the key stays zero-based. In the example, id
             // 0 with 3725.4 seconds gives "DATA1-Time:1h:2m:5s": 62 % 60 = 2 for the minutes part,
             // and hours are not wrapped, so 100 hours prints as 100h.
-            data.SaveDateText = "DATA" + (id + 1) + "-Time:" + playHour + "h:" + playSecond % 60 + "m:" + playMinute + "s";
+            data.SaveDateText = "DATA" + (id + 1) + "-Time:" + playHour + "h:" + playTotalMinute % 60 + "m:" + playSecond + "s";
 
             // Every slot lives in the same save/save.json file under the key "save" plus id, so id
             // 0 writes "save0". Saving again with the same id replaces that slot's whole record.
