@@ -137,7 +137,6 @@ namespace sufferingshot.SystemControll
                 directory = ES3.Directory.DataPath,
                 path = filePath
             };
-            var data = new SaveDataList();
 
             // This reads the single "system" key from save/system.json, separate from the numbered
             // slots in save/save.json. Easy Save 3 throws when the file or key is absent, so the
@@ -548,14 +547,9 @@ namespace sufferingshot.SystemControll
                 path = tempfilePath
             };
 
-            SaveDataList data = new SaveDataList();
-
             // As in SaveListChangeTempData, this reads key "save" plus id from save/save.json and
             // throws if that key is not there yet.
-            data = ES3.Load<SaveDataList>("save" + id, setting);
-
-
-            return data;
+            return ES3.Load<SaveDataList>("save" + id, setting);
         }
 
 
@@ -814,7 +808,6 @@ namespace sufferingshot.SystemControll
                 directory = ES3.Directory.DataPath,
                 path = filePath
             };
-            var data = new SaveDataList();
 
             // Only the four option fields are taken from the system record. Progress already in
             // the session is left untouched.
