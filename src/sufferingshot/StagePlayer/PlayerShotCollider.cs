@@ -24,14 +24,14 @@ namespace sufferingshot.StagePlayer
         private AudioClip seCrip;
 
         /// <summary>
-        /// This must run before any trigger fires, because seAudio is only assigned here. i is this
-        /// object's index inside its PlayerSotPattarn, and s marks a skill object.
+        /// This must run before any trigger fires, because seAudio is only assigned here. shotIndex
+        /// is this object's index inside its PlayerSotPattarn, and isSkill marks a skill object.
         /// </summary>
-        public void ShotAtkSetting(int i,float atk, bool s)
+        public void ShotAtkSetting(int shotIndex,float atk, bool isSkill)
         {
             playerAtk = atk;
-            id = i;
-            skillCheck = s;
+            id = shotIndex;
+            skillCheck = isSkill;
 
             seAudio = GameObject.FindGameObjectWithTag("SeAudio").GetComponent<SeAudioObserver>().PlayerShotSe;
         }
@@ -46,8 +46,8 @@ namespace sufferingshot.StagePlayer
 
                 other.GetComponent<EnemyCollider>().EnemyDamageChec (playerAtk);
 
-                // Only pattern bullets report back to their parent pattern. Skill objects pass s =
-                // true, so their id is never used.
+                // Only pattern bullets report back to their parent pattern. Skill objects pass
+                // isSkill = true, so their id is never used.
                 if (!skillCheck)
                 {
                     gameObject.GetComponentInParent<PlayerSotPattarn>().NonActivShotObj(id);
@@ -120,11 +120,11 @@ namespace sufferingshot.StagePlayer
             deray = false;
         }
 
-        public void PlayerShotParamSet(float atk,int atkl,int skll)
+        public void PlayerShotParamSet(float atk,int attackLevel,int skill3)
         {
             playerAtk = atk;
-            atkLevel = atkl;
-            skill3Level = skll;
+            atkLevel = attackLevel;
+            skill3Level = skill3;
 
             // Example: atk 50, atkLevel 2, skill3Level 1 gives 50 + 600 + 100 = 750 damage, speed
             // 5.5 and pattern 1. Levels above 4 reuse pattern 4 but still raise damage and speed.
@@ -256,28 +256,28 @@ namespace sufferingshot.StagePlayer
             derayHori = false;
         }
 
-        public void PlayerSkillParamSet(float atk,int atkl,int s1skll,int s2skll,int s3skll,float mp)
+        public void PlayerSkillParamSet(float atk,int attackLevel,int skill1,int skill2,int skill3,float mp)
         {
             playerAtk = atk;
-            atkLevel = atkl;
-            skill3Level = s3skll;
+            atkLevel = attackLevel;
+            skill3Level = skill3;
             playerMp = mp;
 
-            // Example: atk 50, atkLevel 1, s1skll 2 gives 50 + 1100 + 4000 = 5150.
-            skillVerticalAtk = playerAtk + (1100f * atkLevel) + (2000f * s1skll);
-            skillHorizontalAtk = playerAtk + (500f * atkLevel) + (1000f * s2skll);
+            // Example: atk 50, atkLevel 1, skill1 2 gives 50 + 1100 + 4000 = 5150.
+            skillVerticalAtk = playerAtk + (1100f * atkLevel) + (2000f * skill1);
+            skillHorizontalAtk = playerAtk + (500f * atkLevel) + (1000f * skill2);
 
             skillVerticalSpeed = 5f + (0.5f * skill3Level);
             skillHorizontalSpeed = 3f + (0.3f * skill3Level);
 
             // Cost example: level 3 gives (100 - 30) * 2 = 140 and level 9 gives 20. Level 10 or
             // more would give zero or less, so the cost is floored at 10.
-            s1UseMp = (100 - (s1skll * 10)) * 2f;
+            s1UseMp = (100 - (skill1 * 10)) * 2f;
             if (s1UseMp <= 0f)
             {
                 s1UseMp = 10f;
             }
-            s2UseMp = (100 - (s2skll * 10)) * 2f;
+            s2UseMp = (100 - (skill2 * 10)) * 2f;
             if (s2UseMp <= 0f)
             {
                 s2UseMp = 10f;
@@ -322,16 +322,16 @@ namespace sufferingshot.StagePlayer
         private float atk;
         private float speed;
 
-        public void ShotStatusSet(float a,float s)
+        public void ShotStatusSet(float shotAtk,float shotSpeed)
         {
-            atk = a;
-            speed = s;
+            atk = shotAtk;
+            speed = shotSpeed;
 
             // Hierarchy order decides each bullet's id, and that id must match its index in
             // shotObj for NonActivShotObj to work.
-            int i = transform.childCount;
-            shotObj = new GameObject[i];
-            shotPos = new Vector3[i];
+            int childCount = transform.childCount;
+            shotObj = new GameObject[childCount];
+            shotPos = new Vector3[childCount];
 
             int j = 0;
             foreach (Transform child in transform)
@@ -340,13 +340,13 @@ namespace sufferingshot.StagePlayer
                 shotPos[j] = child.localPosition;
                 j++;
             }
-            for(int k = 0; k < i; k++)
+            for(int k = 0; k < childCount; k++)
             {
                 if (shotObj[k] != null)
                 {
                     // speed is already stored, because ShotIFixSetting reads it back through
                     // GetComponentInParent.
-                    shotObj[k].GetComponent<PlayerShotCollider>().ShotAtkSetting(k, a, false);
+                    shotObj[k].GetComponent<PlayerShotCollider>().ShotAtkSetting(k, shotAtk, false);
                     shotObj[k].GetComponent<ShotMover>().ShotIFixSetting(k);
                 }
             }
@@ -377,16 +377,16 @@ namespace sufferingshot.StagePlayer
         {
             shotObj[id].SetActive(false);
             int n = shotObj.Length;
-            int z = 0;
+            int inactiveCount = 0;
             for (int i = 0; i < n; i++) 
             {
                 if (shotObj[i].activeSelf == false)
                 {
-                    z++;
+                    inactiveCount++;
                 }
             }
 
-            if (z >= n) 
+            if (inactiveCount >= n) 
             { 
                 gameObject.SetActive(false);
             } 
@@ -452,9 +452,9 @@ namespace sufferingshot.StagePlayer
 
         private Vector3 vec3;
 
-        public void ShotIFixSetting(int i) 
+        public void ShotIFixSetting(int shotIndex) 
         { 
-            id = i;
+            id = shotIndex;
 
             rd = GetComponent<Rigidbody>();
 
@@ -520,9 +520,9 @@ namespace sufferingshot.StagePlayer
 
         private Vector3 vec3;
 
-        public void SkillSpeedSet(float s)
+        public void SkillSpeedSet(float skillSpeed)
         {
-            speed = s;
+            speed = skillSpeed;
 
             vec3 = new Vector3(0f, 0f, speed);
             rd = GetComponent<Rigidbody>();
