@@ -34,9 +34,9 @@ namespace sufferingshot.StageEnemy
         /// <summary>
         /// Relies on Start having run, because enemyCore is only looked up there.
         /// </summary>
-        public void EnemyDamageChec(float data)
+        public void EnemyDamageChec(float damage)
         {
-            enemyCore.EnemyDamage(data);
+            enemyCore.EnemyDamage(damage);
         }
     }
 }

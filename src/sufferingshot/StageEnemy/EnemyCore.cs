@@ -85,13 +85,13 @@ namespace sufferingshot.StageEnemy
             MomentDataSet();
             enemyMover.SpeedSet(pattern, speed);
             gameObject.transform.position = new Vector3(posX, posY, posZ);
-            GameObject seAuId = GameObject.FindGameObjectWithTag("SeAudio");
-            desSe = seAuId.GetComponent<SeAudioObserver>().EnemyDesSe;
+            GameObject seAudioObj = GameObject.FindGameObjectWithTag("SeAudio");
+            desSe = seAudioObj.GetComponent<SeAudioObserver>().EnemyDesSe;
             // Each enemy gets its own damage and destruction effect instances, created inactive.
-            damageEfect = Instantiate(seAuId.GetComponent<EnemyEfect>().EnemyDamageEfect);
+            damageEfect = Instantiate(seAudioObj.GetComponent<EnemyEfect>().EnemyDamageEfect);
             damageEfectObs = damageEfect.GetComponent<EfectObserver>();
             damageEfect.SetActive(false);
-            desEfect = Instantiate(seAuId.GetComponent<EnemyEfect>().EnemyDesEfect);
+            desEfect = Instantiate(seAudioObj.GetComponent<EnemyEfect>().EnemyDesEfect);
             desEfectObs = desEfect.GetComponent<EfectObserver>();
             desEfect.SetActive(false);
 

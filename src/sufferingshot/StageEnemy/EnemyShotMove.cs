@@ -48,7 +48,7 @@ namespace sufferingshot.StageEnemy
             // Registers this bullet for fixed-update calls by reusing the first null slot in the
             // observer's array. The array grows by one only when no null slot exists.
             StageUpdateObsever stageUpdateObsever = GameObject.FindGameObjectWithTag("GameController").GetComponent<StageUpdateObsever>();
-            int index = stageUpdateObsever.EnemyShotMoves.Length;
+            int length = stageUpdateObsever.EnemyShotMoves.Length;
 
             if (System.Array.IndexOf<EnemyShotMove>(stageUpdateObsever.EnemyShotMoves,null) > -1)
             {
@@ -56,7 +56,7 @@ namespace sufferingshot.StageEnemy
             }
             else
             {
-                System.Array.Resize<EnemyShotMove>(ref stageUpdateObsever.EnemyShotMoves, index + 1);
+                System.Array.Resize<EnemyShotMove>(ref stageUpdateObsever.EnemyShotMoves, length + 1);
                 stageUpdateObsever.EnemyShotMoves[stageUpdateObsever.EnemyShotMoves.Length - 1] = this.GetComponent<EnemyShotMove>();
             }
         }
@@ -64,11 +64,11 @@ namespace sufferingshot.StageEnemy
         /// <summary>
         /// 弾の設定の初期設定
         /// </summary>
-        public void EnemyShotSetting(int i,float a,float s)
+        public void EnemyShotSetting(int patternId,float shotAtk,float shotSpeed)
         {
-            id = i;
-            atk = a;
-            speed = s;
+            id = patternId;
+            atk = shotAtk;
+            speed = shotSpeed;
         }
 
         /// <summary>
@@ -116,9 +116,9 @@ namespace sufferingshot.StageEnemy
         /// <summary>
         /// 弾のスピード変更用関数
         /// </summary>
-        public void ShotSpeedSet(float s)
+        public void ShotSpeedSet(float shotSpeed)
         {
-            speed = s;
+            speed = shotSpeed;
             switch (id)
             {
                 case 0:
