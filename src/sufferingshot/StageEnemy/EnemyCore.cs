@@ -99,8 +99,7 @@ namespace sufferingshot.StageEnemy
             // of it.
             if (bossMode)
             {
-                float maxHp = hp;
-                hpSlider.maxValue = maxHp;
+                hpSlider.maxValue = hp;
                 hpSlider.value = hp;
                 enemyShot = GetComponent<EnemyShotObsever>();
                 bossPatterns = GetComponent<IBossPattern>();
