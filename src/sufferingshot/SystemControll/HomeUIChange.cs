@@ -504,10 +504,8 @@ namespace sufferingshot.SystemControll
         {
             statusText[0].text = TemporaryDataList.MaxHp.ToString();
             statusText[1].text = TemporaryDataList.MaxMp.ToString();
-            float level = TemporaryDataList.Atk;
-            statusText[2].text = level.ToString();
-            float level2 = TemporaryDataList.Def;
-            statusText[3].text = level2.ToString();
+            statusText[2].text = TemporaryDataList.Atk.ToString();
+            statusText[3].text = TemporaryDataList.Def.ToString();
             statusText[4].text = TemporaryDataList.Skill1.ToString();
             statusText[5].text = TemporaryDataList.Skill2.ToString();
             statusText[6].text = TemporaryDataList.Skill3.ToString();
