@@ -139,9 +139,9 @@ namespace sufferingshot.SystemControll
         /// <summary>
         /// Items 0 to 5, clamped at both ends with no wraparound; 4 is credits and 5 is close.
         /// </summary>
-        public void OptionItemSelect(int id)
+        public void OptionItemSelect(int count)
         {
-            itemId += id;
+            itemId += count;
 
             if(itemId < 0)
             {
