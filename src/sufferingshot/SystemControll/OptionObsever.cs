@@ -158,9 +158,7 @@ namespace sufferingshot.SystemControll
         float BgmSeDataUIChange(float data)
         {
             // Maps -80..0 dB onto the 0..80 slider range, so -20 dB becomes 60.
-            float date = data + 80;
-
-            return date;
+            return data + 80;
         }
 
         /// <summary>
