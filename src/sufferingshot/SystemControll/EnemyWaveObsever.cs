@@ -73,7 +73,7 @@ namespace sufferingshot.SystemControll
         {
             // An object tagged "GameController" carrying StageUpdateObsever must exist, or this
             // lookup fails.
-            StageUpdateObsever operation = GameObject.FindGameObjectWithTag("GameController").GetComponent<StageUpdateObsever>();
+            StageUpdateObsever stageUpdate = GameObject.FindGameObjectWithTag("GameController").GetComponent<StageUpdateObsever>();
             //waveObj.lengthをループ（今回はウェーブの個数）
             for (int i = 0; i < waveObj.Length; i++)
             {
@@ -96,31 +96,31 @@ namespace sufferingshot.SystemControll
                     objs.Add(waveObj[i].transform.GetChild(j).gameObject);
                     cores.Add(waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyCore>());
                     
-                    // idx is the current length; it is used only when no empty slot is found and
-                    // the array has to grow.
-                    int idx = operation.EnemyCores.Length;
+                    // oldLength is the current length; it is used only when no empty slot is found
+                    // and the array has to grow.
+                    int oldLength = stageUpdate.EnemyCores.Length;
                     // The first null slot is reused before the array grows, so with [a, null, b]
                     // the new core goes to slot 1.
-                    if ( System.Array.IndexOf( operation.EnemyCores, (EnemyCore)null ) > -1 )
-                        operation.EnemyCores[ System.Array.IndexOf( operation.EnemyCores, (EnemyCore)null ) ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyCore>();
+                    if ( System.Array.IndexOf( stageUpdate.EnemyCores, (EnemyCore)null ) > -1 )
+                        stageUpdate.EnemyCores[ System.Array.IndexOf( stageUpdate.EnemyCores, (EnemyCore)null ) ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyCore>();
                     else
                     {
                         // With no free slot the array grows by one, for example from 3 to 4, and
                         // the new core fills the last slot.
-                        System.Array.Resize( ref operation.EnemyCores, idx + 1 );
-                        operation.EnemyCores[ operation.EnemyCores.Length - 1 ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyCore>();
+                        System.Array.Resize( ref stageUpdate.EnemyCores, oldLength + 1 );
+                        stageUpdate.EnemyCores[ stageUpdate.EnemyCores.Length - 1 ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyCore>();
                     }
                         
                     // The same fill-or-grow rule is applied to EnemyMove, but each array's null
                     // slots are found separately, so a core and its mover may end up at different
                     // indexes.
-                    idx = operation.EnemyMove.Length;
-                    if ( System.Array.IndexOf( operation.EnemyMove, (EnemyMover)null ) > -1 )
-                        operation.EnemyMove[ System.Array.IndexOf( operation.EnemyMove, (EnemyMover)null ) ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyMover>();
+                    oldLength = stageUpdate.EnemyMove.Length;
+                    if ( System.Array.IndexOf( stageUpdate.EnemyMove, (EnemyMover)null ) > -1 )
+                        stageUpdate.EnemyMove[ System.Array.IndexOf( stageUpdate.EnemyMove, (EnemyMover)null ) ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyMover>();
                     else
                     {
-                        System.Array.Resize( ref operation.EnemyMove, idx + 1 );
-                        operation.EnemyMove[ operation.EnemyMove.Length - 1 ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyMover>();
+                        System.Array.Resize( ref stageUpdate.EnemyMove, oldLength + 1 );
+                        stageUpdate.EnemyMove[ stageUpdate.EnemyMove.Length - 1 ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyMover>();
                     }
                         
                 }
