@@ -101,8 +101,8 @@ namespace sufferingshot.SystemControll
                     int oldLength = stageUpdate.EnemyCores.Length;
                     // The first null slot is reused before the array grows, so with [a, null, b]
                     // the new core goes to slot 1.
-                    if ( System.Array.IndexOf( stageUpdate.EnemyCores, (EnemyCore)null ) > -1 )
-                        stageUpdate.EnemyCores[ System.Array.IndexOf( stageUpdate.EnemyCores, (EnemyCore)null ) ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyCore>();
+                    if ( System.Array.IndexOf( stageUpdate.EnemyCores, null ) > -1 )
+                        stageUpdate.EnemyCores[ System.Array.IndexOf( stageUpdate.EnemyCores, null ) ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyCore>();
                     else
                     {
                         // With no free slot the array grows by one, for example from 3 to 4, and
@@ -115,8 +115,8 @@ namespace sufferingshot.SystemControll
                     // slots are found separately, so a core and its mover may end up at different
                     // indexes.
                     oldLength = stageUpdate.EnemyMove.Length;
-                    if ( System.Array.IndexOf( stageUpdate.EnemyMove, (EnemyMover)null ) > -1 )
-                        stageUpdate.EnemyMove[ System.Array.IndexOf( stageUpdate.EnemyMove, (EnemyMover)null ) ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyMover>();
+                    if ( System.Array.IndexOf( stageUpdate.EnemyMove, null ) > -1 )
+                        stageUpdate.EnemyMove[ System.Array.IndexOf( stageUpdate.EnemyMove, null ) ] = waveObj[i].transform.GetChild(j).gameObject.GetComponent<EnemyMover>();
                     else
                     {
                         System.Array.Resize( ref stageUpdate.EnemyMove, oldLength + 1 );
