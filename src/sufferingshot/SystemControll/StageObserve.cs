@@ -345,19 +345,19 @@ namespace sufferingshot.SystemControll
             }
         }
 
-        public void LastMenuSelect(bool set)
+        public void LastMenuSelect(bool yes)
         {
             if (lastCheckMode) 
             {
-                lastCheks = set;
+                lastCheks = yes;
                 uIChange.LastChecSelectChange(lastCheks);
             }
         }
 
-        public void GameOverListSelect(int count)
+        public void GameOverListSelect(int listId)
         {
-            // count is an absolute index: 0 retries, and anything else returns home.
-            gameOverListId = count;
+            // listId is an absolute index: 0 retries, and anything else returns home.
+            gameOverListId = listId;
             uIChange.GameOverSelectUI(gameOverListId);
         }
 

@@ -160,10 +160,10 @@ namespace sufferingshot.SystemControll
 
         public void LastCheckUINonActive() {  lastCheckPanel.SetActive(false); }
 
-        public void LastChecSelectChange(bool set)
+        public void LastChecSelectChange(bool yes)
         {
             // true highlights "yes" (index 0) and false highlights "no" (index 1).
-            if (set)
+            if (yes)
             {
                 lastCheckSelect[0].color = Color.red;
                 lastCheckSelect[1].color = Color.white;
