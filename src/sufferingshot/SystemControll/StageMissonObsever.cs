@@ -52,13 +52,13 @@ namespace sufferingshot.SystemControll
 #pragma warning restore
 
         /// <summary>
-        /// mclear needs at least three entries; index 0..2 map to missions one..three.
+        /// missionClear needs at least three entries; index 0..2 map to missions one..three.
         /// </summary>
-        public void FirstMissonClearSet(bool[] mclear)
+        public void FirstMissonClearSet(bool[] missionClear)
         {
-            clear1 = mclear[0];
-            clear2 = mclear[1];
-            clear3 = mclear[2];
+            clear1 = missionClear[0];
+            clear2 = missionClear[1];
+            clear3 = missionClear[2];
         }
     }
 }
