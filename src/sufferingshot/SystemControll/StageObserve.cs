@@ -382,9 +382,9 @@ namespace sufferingshot.SystemControll
             StageMomentData.StageClearCheck = true;
 
             int count = 0;
-            foreach(var w in StageMomentData.StageMissionClearCheck)
+            foreach(var cleared in StageMomentData.StageMissionClearCheck)
             {
-                if(w)
+                if(cleared)
                 {
                     count ++;
                 }
@@ -400,9 +400,9 @@ namespace sufferingshot.SystemControll
             StageMomentData.StageGetPoint = point;
             StageMomentData.GamePlayTime = playTime;
 
-            DataBaseChangeData d = new DataBaseChangeData();
+            DataBaseChangeData dataBase = new DataBaseChangeData();
             //テンポラリーデータに入力
-            d.MomentChangeTempData(StageMomentData, WorldId, StageId);
+            dataBase.MomentChangeTempData(StageMomentData, WorldId, StageId);
             hasClearDataSet = true;
         }
 
