@@ -48,18 +48,18 @@ namespace sufferingshot.SystemControll
 
         public bool MissionOne()
         {
-            int i = cameraChange.ChangeCount();
+            int count = cameraChange.ChangeCount();
             // Below the target the label follows the live count, so 7 switches shows "7/12".
-            if (i < mission1SetScore)
+            if (count < mission1SetScore)
             {
-                cameraCount.text = i.ToString() + "/" + mission1SetScore.ToString();
+                cameraCount.text = count.ToString() + "/" + mission1SetScore.ToString();
             }
-            else if (i >= mission1SetScore && !misiion1)
+            else if (count >= mission1SetScore && !misiion1)
             {
                 // This branch runs only once. After the flag is set neither branch matches, so the
                 // label keeps the count that first met the target and the method keeps returning
                 // true.
-                cameraCount.text = i.ToString() + "/" + mission1SetScore.ToString();
+                cameraCount.text = count.ToString() + "/" + mission1SetScore.ToString();
                 misiion1 = true;
             }
             return misiion1;
@@ -67,16 +67,16 @@ namespace sufferingshot.SystemControll
 
         public bool MissionTwo()
         {
-            int i = stageObserve.PointCheck();
-            if (mission2SetScore > i)
+            int score = stageObserve.PointCheck();
+            if (mission2SetScore > score)
             {
-                pointCount.text = i.ToString() + "/" + mission2SetScore.ToString();
+                pointCount.text = score.ToString() + "/" + mission2SetScore.ToString();
             }
             // This uses the same latch as MissionOne, written as two ifs. A score of 9000 or more
             // completes it, and a target of 0 completes it on the first check.
-            if (mission2SetScore <= i && !misiion2)
+            if (mission2SetScore <= score && !misiion2)
             {
-                pointCount.text = i.ToString() + "/" + mission2SetScore.ToString();
+                pointCount.text = score.ToString() + "/" + mission2SetScore.ToString();
                 misiion2 = true;
             }
             return misiion2;
@@ -84,16 +84,16 @@ namespace sufferingshot.SystemControll
 
         public bool MissionThree()
         {
-            int i = stageObserve.DesEnemyCountCheck();
-            if (mission3SetScore > i)
+            int count = stageObserve.DesEnemyCountCheck();
+            if (mission3SetScore > count)
             {
-                enemyCount.text = i.ToString() + "/" + mission3SetScore.ToString();
+                enemyCount.text = count.ToString() + "/" + mission3SetScore.ToString();
             }
             // The enemy count latches the same way. The sixth defeat keeps "5/5" or more on screen
             // from then on.
-            if (i >= mission3SetScore && !misiion3)
+            if (count >= mission3SetScore && !misiion3)
             {
-                enemyCount.text = i.ToString() + "/" + mission3SetScore.ToString();
+                enemyCount.text = count.ToString() + "/" + mission3SetScore.ToString();
                 misiion3 = true;
             }
             return misiion3;

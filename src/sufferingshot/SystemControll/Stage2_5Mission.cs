@@ -48,18 +48,18 @@ namespace sufferingshot.SystemControll
 
         public bool MissionOne()
         {
-            int i = cameraChange.ChangeCount();
+            int count = cameraChange.ChangeCount();
             // While the count is under the target the label is rewritten on every call, for
             // example "11/12".
-            if (i < mission1SetScore)
+            if (count < mission1SetScore)
             {
-                cameraCount.text = i.ToString() + "/" + mission1SetScore.ToString();
+                cameraCount.text = count.ToString() + "/" + mission1SetScore.ToString();
             }
-            else if (i >= mission1SetScore && !misiion1)
+            else if (count >= mission1SetScore && !misiion1)
             {
                 // This is reached once. With the flag set, the later calls leave the label at the
                 // count that first met the target, and true is returned from then on.
-                cameraCount.text = i.ToString() + "/" + mission1SetScore.ToString();
+                cameraCount.text = count.ToString() + "/" + mission1SetScore.ToString();
                 misiion1 = true;
             }
             return misiion1;
@@ -67,16 +67,16 @@ namespace sufferingshot.SystemControll
 
         public bool MissionTwo()
         {
-            int i = stageObserve.PointCheck();
-            if (mission2SetScore > i)
+            int score = stageObserve.PointCheck();
+            if (mission2SetScore > score)
             {
-                pointCount.text = i.ToString() + "/" + mission2SetScore.ToString();
+                pointCount.text = score.ToString() + "/" + mission2SetScore.ToString();
             }
             // This latches like MissionOne. Once the score reaches 9000 the flag stays true and
             // the score label stops changing.
-            if (mission2SetScore <= i && !misiion2)
+            if (mission2SetScore <= score && !misiion2)
             {
-                pointCount.text = i.ToString() + "/" + mission2SetScore.ToString();
+                pointCount.text = score.ToString() + "/" + mission2SetScore.ToString();
                 misiion2 = true;
             }
             return misiion2;
@@ -84,15 +84,15 @@ namespace sufferingshot.SystemControll
 
         public bool MissionThree()
         {
-            int i = stageObserve.DesEnemyCountCheck();
-            if (mission3SetScore > i)
+            int count = stageObserve.DesEnemyCountCheck();
+            if (mission3SetScore > count)
             {
-                enemyCount.text = i.ToString() + "/" + mission3SetScore.ToString();
+                enemyCount.text = count.ToString() + "/" + mission3SetScore.ToString();
             }
             // Defeated enemies latch the same way. A target of 0 completes on the first check.
-            if (i >= mission3SetScore && !misiion3)
+            if (count >= mission3SetScore && !misiion3)
             {
-                enemyCount.text = i.ToString() + "/" + mission3SetScore.ToString();
+                enemyCount.text = count.ToString() + "/" + mission3SetScore.ToString();
                 misiion3 = true;
             }
             return misiion3;

@@ -48,17 +48,17 @@ namespace sufferingshot.SystemControll
 
         public bool MissionOne()
         {
-            int i = cameraChange.ChangeCount();
+            int count = cameraChange.ChangeCount();
             // Under the target the label mirrors the live count, so 3 switches shows "3/12".
-            if (i < mission1SetScore)
+            if (count < mission1SetScore)
             {
-                cameraCount.text = i.ToString() + "/" + mission1SetScore.ToString();
+                cameraCount.text = count.ToString() + "/" + mission1SetScore.ToString();
             }
-            else if (i >= mission1SetScore && !misiion1)
+            else if (count >= mission1SetScore && !misiion1)
             {
                 // This runs only once. After the flag is set neither branch matches, so the label
                 // freezes at the count that met the target and true keeps being returned.
-                cameraCount.text = i.ToString() + "/" + mission1SetScore.ToString();
+                cameraCount.text = count.ToString() + "/" + mission1SetScore.ToString();
                 misiion1 = true;
             }
             return misiion1;
@@ -66,16 +66,16 @@ namespace sufferingshot.SystemControll
 
         public bool MissionTwo()
         {
-            int i = stageObserve.PointCheck();
-            if (mission2SetScore > i)
+            int score = stageObserve.PointCheck();
+            if (mission2SetScore > score)
             {
-                pointCount.text = i.ToString() + "/" + mission2SetScore.ToString();
+                pointCount.text = score.ToString() + "/" + mission2SetScore.ToString();
             }
             // This latches like MissionOne. Any score at or above 9000 completes it, and a target
             // of 0 completes it immediately.
-            if (mission2SetScore <= i && !misiion2)
+            if (mission2SetScore <= score && !misiion2)
             {
-                pointCount.text = i.ToString() + "/" + mission2SetScore.ToString();
+                pointCount.text = score.ToString() + "/" + mission2SetScore.ToString();
                 misiion2 = true;
             }
             return misiion2;
@@ -83,15 +83,15 @@ namespace sufferingshot.SystemControll
 
         public bool MissionThree()
         {
-            int i = stageObserve.DesEnemyCountCheck();
-            if (mission3SetScore > i)
+            int count = stageObserve.DesEnemyCountCheck();
+            if (mission3SetScore > count)
             {
-                enemyCount.text = i.ToString() + "/" + mission3SetScore.ToString();
+                enemyCount.text = count.ToString() + "/" + mission3SetScore.ToString();
             }
             // The enemy mission latches the same way. Later calls leave the label unchanged.
-            if (i >= mission3SetScore && !misiion3)
+            if (count >= mission3SetScore && !misiion3)
             {
-                enemyCount.text = i.ToString() + "/" + mission3SetScore.ToString();
+                enemyCount.text = count.ToString() + "/" + mission3SetScore.ToString();
                 misiion3 = true;
             }
             return misiion3;

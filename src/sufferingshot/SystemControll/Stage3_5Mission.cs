@@ -47,17 +47,17 @@ namespace sufferingshot.SystemControll
 
         public bool MissionOne()
         {
-            int i = cameraChange.ChangeCount();
+            int count = cameraChange.ChangeCount();
             // While the count is under the target the label shows it, for example "8/10".
-            if (i < mission1SetScore)
+            if (count < mission1SetScore)
             {
-                cameraCount.text = i.ToString() + "/" + mission1SetScore.ToString();
+                cameraCount.text = count.ToString() + "/" + mission1SetScore.ToString();
             }
-            else if (i >= mission1SetScore && !misiion1)
+            else if (count >= mission1SetScore && !misiion1)
             {
                 // This is reached once. With the flag set, later calls leave the label at the
                 // count that met the target, and the method returns true for good.
-                cameraCount.text = i.ToString() + "/" + mission1SetScore.ToString();
+                cameraCount.text = count.ToString() + "/" + mission1SetScore.ToString();
                 misiion1 = true;
             }
             return misiion1;
@@ -65,16 +65,16 @@ namespace sufferingshot.SystemControll
 
         public bool MissionTwo()
         {
-            int i = stageObserve.PointCheck();
-            if (mission2SetScore > i)
+            int score = stageObserve.PointCheck();
+            if (mission2SetScore > score)
             {
-                pointCount.text = i.ToString() + "/" + mission2SetScore.ToString();
+                pointCount.text = score.ToString() + "/" + mission2SetScore.ToString();
             }
             // Score latches the same way. It completes at 10000 and stays complete even if the
             // score drops afterwards.
-            if (mission2SetScore <= i && !misiion2)
+            if (mission2SetScore <= score && !misiion2)
             {
-                pointCount.text = i.ToString() + "/" + mission2SetScore.ToString();
+                pointCount.text = score.ToString() + "/" + mission2SetScore.ToString();
                 misiion2 = true;
             }
             return misiion2;
@@ -82,16 +82,16 @@ namespace sufferingshot.SystemControll
 
         public bool MissionThree()
         {
-            int i = stageObserve.DesEnemyCountCheck();
-            if (mission3SetScore > i)
+            int count = stageObserve.DesEnemyCountCheck();
+            if (mission3SetScore > count)
             {
-                enemyCount.text = i.ToString() + "/" + mission3SetScore.ToString();
+                enemyCount.text = count.ToString() + "/" + mission3SetScore.ToString();
             }
             // The enemy mission completes at 6 defeats. A target of 0 completes on the first
             // check.
-            if (i >= mission3SetScore && !misiion3)
+            if (count >= mission3SetScore && !misiion3)
             {
-                enemyCount.text = i.ToString() + "/" + mission3SetScore.ToString();
+                enemyCount.text = count.ToString() + "/" + mission3SetScore.ToString();
                 misiion3 = true;
             }
             return misiion3;
