@@ -28,12 +28,12 @@ namespace sufferingshot.SystemControll
             uIChange.PlayerUpUICheck(false);
         }
         /// <summary>
-        /// step is usually +1 or -1, and the cursor is clamped to rows 0 to 8. Rows 7 and 8
+        /// count is a step, usually +1 or -1, and the cursor is clamped to rows 0 to 8. Rows 7 and 8
         /// have no arrow position, so the arrows stay on the last stat row.
         /// </summary>
-        public void SelectorSet(int step)
+        public void SelectorSet(int count)
         {
-            upUIID = upUIID + step;
+            upUIID = upUIID + count;
             if(upUIID < 0)
             {
                 upUIID = 0;

@@ -345,11 +345,11 @@ namespace sufferingshot.SystemControll
             }
         }
 
-        public void LastMenuSelect(bool yes)
+        public void LastMenuSelect(bool set)
         {
             if (lastCheckMode) 
             {
-                lastCheks = yes;
+                lastCheks = set;
                 uIChange.LastChecSelectChange(lastCheks);
             }
         }

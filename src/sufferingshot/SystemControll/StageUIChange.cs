@@ -160,10 +160,10 @@ namespace sufferingshot.SystemControll
 
         public void LastCheckUINonActive() {  lastCheckPanel.SetActive(false); }
 
-        public void LastChecSelectChange(bool yes)
+        public void LastChecSelectChange(bool set)
         {
             // true highlights "yes" (index 0) and false highlights "no" (index 1).
-            if (yes)
+            if (set)
             {
                 lastCheckSelect[0].color = Color.red;
                 lastCheckSelect[1].color = Color.white;
