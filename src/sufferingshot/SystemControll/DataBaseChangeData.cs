@@ -376,8 +376,8 @@ namespace sufferingshot.SystemControll
             // below.
             float playTime = data.GamePlayTime;
             
-            // The cast binds before the division, so whole seconds are divided by 60. playTotalMinute
-            // therefore holds total whole minutes, not seconds. For example, playTime 3725.4 gives
+            // The cast binds before the division, so whole seconds are divided by 60 into total
+            // whole minutes. For example, playTime 3725.4 gives
             // (int)3725.4 = 3725, and 3725 / 60 = 62.
             int playTotalMinute = (int)playTime / 60;
 
