@@ -62,10 +62,8 @@ namespace sufferingshot
                 setting.directory = ES3.Directory.DataPath;
                 setting.path = file_path;
 
-                SaveDataList saveDataList = new SaveDataList();
-                // The loaded list replaces the one built above. The ranking assumes First <=
-                // Second <= Third, with smaller times better.
-                saveDataList = ES3.Load<SaveDataList>(key_name, setting);
+                // The ranking assumes First <= Second <= Third, with smaller times better.
+                SaveDataList saveDataList = ES3.Load<SaveDataList>(key_name, setting);
                 // Strictly less than: a time equal to the current best is not a new record and
                 // falls through to the next rank check.
                 if (TemporaryDataList.GamePlayTime < saveDataList.FirstRecordPlayTime)

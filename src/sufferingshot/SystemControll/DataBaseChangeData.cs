@@ -414,12 +414,10 @@ namespace sufferingshot.SystemControll
                 path = tempfilePath
             };
 
-            SaveDataList data = new SaveDataList();
-
             // The slot key is "save" plus id, the same key TempChangeSaveData writes. Easy Save 3
             // throws when the file or key is missing, so this expects the slot to have been
             // written before.
-            data = ES3.Load<SaveDataList>("save" + id, setting);
+            SaveDataList data = ES3.Load<SaveDataList>("save" + id, setting);
 
             // A slot whose SaveDataExist is false is treated as empty. The session store is left
             // exactly as it was, with nothing partly overwritten.
@@ -854,12 +852,10 @@ namespace sufferingshot.SystemControll
                 path = filePath
             };
 
-            SaveDataList data = new SaveDataList();
-
             // Load, change and save keeps every other field in the system record as it was on
             // disk. Only the four options change. This needs the "system" key to exist already,
             // otherwise Easy Save 3 throws before anything is written.
-            data = ES3.Load<SaveDataList>("system", setting);
+            SaveDataList data = ES3.Load<SaveDataList>("system", setting);
             
             data.ScreenId = TemporaryDataList.ScreenId;
             data.FullScreenCheck = TemporaryDataList.FullScreenCheck;

@@ -458,10 +458,9 @@ namespace sufferingshot.SystemControll
 
         void FirstTimeSaveDataSet()
         {
-            SaveDataList saveDataList = new SaveDataList();
             DataBaseChangeData changData = new DataBaseChangeData();
 
-            saveDataList = changData.MasChangeSaveList();
+            SaveDataList saveDataList = changData.MasChangeSaveList();
 
             string systemPath = "save/system.json";
             ES3Settings es3 = new ES3Settings();
