@@ -211,7 +211,7 @@ namespace sufferingshot.StagePlayer
             switch (id)
             {
                 case 0:
-                    if (!derayVer && !derayVer && !VerSkillObj.activeSelf && playerMp - s1UseMp >= 0)
+                    if (!derayVer && !VerSkillObj.activeSelf && playerMp - s1UseMp >= 0)
                     {
                         
                         playerMp -= s1UseMp;

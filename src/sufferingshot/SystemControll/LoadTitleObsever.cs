@@ -45,7 +45,7 @@ namespace sufferingshot.SystemControll
 
             // The chosen slot is copied into temporary data before the scene change, so scene 1
             // starts with it already loaded.
-            changData.SaveListChangeTempData(dataId);;
+            changData.SaveListChangeTempData(dataId);
 
             SceneManager.LoadScene(1);
         }

@@ -374,8 +374,8 @@ namespace sufferingshot.SystemControll
 
             uIChange = GetComponent<TitleUIChange>();
             uIChange.FirstTitleUIsetting(selectEachId);
-            loadObsever = GetComponent<LoadTitleObsever>(); ;
-            optionObsever = GetComponent<OptionObsever>(); ;
+            loadObsever = GetComponent<LoadTitleObsever>();
+            optionObsever = GetComponent<OptionObsever>();
 
             optionObsever.SetBGMVol(TemporaryDataList.AudioBgm);
             optionObsever.SetSEVol(TemporaryDataList.AudioSe);

@@ -177,7 +177,7 @@ namespace sufferingshot.SystemControll
                     break;
 
             }
-;        }
+        }
 
         //画面を非アクティブ
         public void LastCheckNonActiveSet()
